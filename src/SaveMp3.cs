@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+
+namespace ARM
+{
+    class SaveMp3
+    {
+        /// <summary>
+        /// Cancel returns false with no message. Otherwise it shows a success or failure message
+        /// and returns the same result.
+        /// </summary>
+        public static bool SaveFile(string _Goyande, string _Tarikh, string _Address)
+        {
+            bool _res = true;
+            using (SaveFileDialog _frminstb = new SaveFileDialog())
+            {
+                _frminstb.FileName = string.Format("{0} - {1}", _Goyande, _Tarikh);                                                           
+
+                // Removes characters Windows forbids in file names, since speaker and date text,
+                // such as a date with slashes, would otherwise make an invalid name.
+                _frminstb.FileName = _frminstb.FileName.Replace(":", "").Replace("/", "").Replace("\\", "").Replace("*", "").Replace("?", "").Replace("\"", "").Replace("<", "").Replace(">", "").Replace("|", "");
+                _frminstb.Filter = "Mp3 files (*.mp3)|*.mp3";
+
+                if (_frminstb.ShowDialog() == DialogResult.Cancel) return false;
+
+                try
+                {
+                    if (File.Exists(_frminstb.FileName)) File.Delete(_frminstb.FileName);
+                    if (File.Exists(_Address))
+                    {
+                        File.Copy(_Address, _frminstb.FileName, true);
+                    }
+                    else
+                        _res = false;
+
+                    // Success also requires the target file to exist after the copy.
+                    if (!File.Exists(_frminstb.FileName)) _res = false;
+                   
+                }
+                catch { _res = false; }            
+
+            }
+
+            if (_res)
+            {
+                using (FormMess _frMess = new FormMess("فایل با موفقیت ذخیره شد", "پیام", false))
+                    _frMess.ShowDialog();
+            }
+            else
+            {
+                using (FormMess _frMess = new FormMess("ذخیره سازی با شکست مواجه شد", "خطا", true))
+                    _frMess.ShowDialog();
+            }
+
+            return _res;
+
+        }
+    }
+}

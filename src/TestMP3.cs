@@ -1,0 +1,29 @@
+namespace ARM
+{
+    class TestMP3
+    {    
+
+        private const string _strnameFile="Data000.Dat";
+        /// <summary>
+        /// Leading and trailing backslashes let this join a base folder and a file name without
+        /// extra separators.
+        /// </summary>
+        private const string _strpatFile = "\\BSN sounds\\";
+        private const string _strdataFile = "BSN4.0#ARM";
+
+        public static string FileName
+        {
+            get { return _strnameFile; }
+        }
+
+        public static string FilePat
+        {
+            get { return _strpatFile; }            
+        }
+
+        public static string FileData
+        {
+            get { return _strdataFile; }
+        }
+    }
+}
