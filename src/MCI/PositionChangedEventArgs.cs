@@ -1,0 +1,11 @@
+using System;
+
+namespace ARM.MCI
+{
+    /// <summary>
+    /// Arguments of PositionEventHandler.
+    /// </summary>
+    public class PositionChangedEventArgs : EventArgs
+    {
+    }
+}
