@@ -1,4 +1,7 @@
+using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 
@@ -30,5 +33,54 @@ namespace ARM.Tests
         }
 
         public static void Ready() { }
+
+        public static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Shows a tab of the main window and clicks one of its buttons.
+        /// </summary>
+        public static void Click(Form form, string tab, string button)
+        {
+            if (tab != null) Get<TabControl>(form, "tabSearch").SelectedTab = Get<TabPage>(form, tab);
+            Get<Button>(form, button).PerformClick();
+        }
+
+        public static int[] Ids(DataTable table)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ID"])).ToArray();
+        }
+
+        /// <summary>
+        /// The IDs of the titles in the main window's result list.
+        /// </summary>
+        public static int[] Ids(Form form)
+        {
+            return Get<ListBox>(form, "listResult").Items.Cast<DataRowView>().Select(r => Convert.ToInt32(r["ID"])).ToArray();
+        }
+
+        /// <summary>
+        /// Runs an action, closing each FormMess it shows; returns the last message's text.
+        /// </summary>
+        public static string CloseMess(Action action)
+        {
+            string text = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (FormMess mess in Application.OpenForms.OfType<FormMess>().ToList())
+                    {
+                        text = Get<Label>(mess, "label_Text").Text;
+                        mess.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return text;
+        }
     }
 }
