@@ -17,7 +17,7 @@ namespace ARM
     public class FormNotPad : Form
     {
 
-        public string DataFile = Application.StartupPath + @"\data01\data01.dat";
+        public string DataFile = Application.StartupPath + @"\Data01\data01.dat";
         public static string st;
         string Add;
         public int SR;

@@ -80,7 +80,7 @@ namespace ARM.Tests
                 TestDb.Get<CheckBox>(form, "chkSahife").Checked = false;
                 TestDb.Get<CheckBox>(form, "chkAga").Checked = false;
                 TestDb.Get<TextBox>(form, "txtWord1").Text = "دانش";
-                string message = TestDb.CloseMess(() => TestDb.Click(form, "tabTwo", "butTwo"));
+                string message = TestDb.Answer(() => TestDb.Click(form, "tabTwo", "butTwo"));
                 Assert.False(string.IsNullOrEmpty(message));
                 Assert.Equal(7, TestDb.Ids(form).Length);
             }
@@ -179,7 +179,7 @@ namespace ARM.Tests
                 Assert.Equal(ColorApp.ClrWordA.ToArgb(), text.SelectionColor.ToArgb());
 
                 TestDb.Get<TextBox>(form, "txtFind").Text = "ناپیدا";
-                Assert.Equal("موردی یافت نشد", TestDb.CloseMess(() => TestDb.Click(form, null, "butFind")));
+                Assert.Equal("موردی یافت نشد", TestDb.Answer(() => TestDb.Click(form, null, "butFind")));
             }
         }
 

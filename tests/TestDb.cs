@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 
@@ -12,12 +13,14 @@ namespace ARM.Tests
 {
     /// <summary>
     /// Lays out, once, what ARM reads from Application.StartupPath (under the test host, the host's
-    /// folder): Datat.Dat made from src/Datat.sql and Talks.sql, and the folder Data01.
+    /// folder): Datat.Dat made from src/Datat.sql and Talks.sql, the folders Data01 and Data02, and
+    /// the audio folder.
     /// </summary>
     static class TestDb
     {
         public static readonly string Root = Application.StartupPath;
-        public static readonly string Here = System.AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string Sounds = Path.Combine(Root, "BSN sounds");
 
         static TestDb()
         {
@@ -30,6 +33,13 @@ namespace ARM.Tests
                 cmd.ExecuteNonQuery();
             }
             Directory.CreateDirectory(Path.Combine(Root, "Data01"));
+            Directory.CreateDirectory(Path.Combine(Root, "Data02"));
+            File.Copy(Path.Combine(Here, "Data01.Dat"), Path.Combine(Root, "Data02", "Data01.Dat"), true);
+            // The audio folder as CMDSql.CDPsetting looks for it, with the audio of talk 11.
+            Directory.CreateDirectory(Sounds);
+            File.WriteAllText(Path.Combine(Sounds, TestMP3.FileName), TestMP3.FileData);
+            File.WriteAllText(Path.Combine(Sounds, "Data001.Dat"), "");
+            File.WriteAllBytes(Path.Combine(Sounds, "ABCD123x.Dat"), Enumerable.Range(0, 3000).Select(i => (byte)(i % 253)).ToArray());
         }
 
         public static void Ready() { }
@@ -62,19 +72,31 @@ namespace ARM.Tests
         }
 
         /// <summary>
-        /// Runs an action, closing each FormMess it shows; returns the last message's text.
+        /// Runs an action while a timer answers the dialogs it opens: a FormMess is closed (the
+        /// last one's text is returned), a FormQuery gets the key, a file dialog saves to fileName.
         /// </summary>
-        public static string CloseMess(Action action)
+        public static string Answer(Action action, string fileName = null, char key = '\r')
         {
             string text = null;
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (FormMess mess in Application.OpenForms.OfType<FormMess>().ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        text = Get<Label>(mess, "label_Text").Text;
-                        mess.Close();
+                        if (form is FormMess)
+                        {
+                            text = Get<Label>(form, "label_Text").Text;
+                            form.Close();
+                        }
+                        else if (form is FormQuery)
+                            typeof(Control).GetMethod("OnKeyPress", Private).Invoke(form, new object[] { new KeyPressEventArgs(key) });
+                        else if (form.GetType().Name == "DialogForm")
+                        {
+                            object dialog = form.GetType().GetField("owner", Private).GetValue(form);
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = fileName;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                        }
                     }
                 };
                 timer.Start();
@@ -82,5 +104,7 @@ namespace ARM.Tests
             }
             return text;
         }
+
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
     }
 }

@@ -1,0 +1,103 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ARM.Tests
+{
+    public class ActionTests
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public ActionTests()
+        {
+            TestDb.Ready();
+            Directory.CreateDirectory(dir);
+        }
+
+        private static FormSearchHt OpenAt(int index)
+        {
+            FormSearchHt form = new FormSearchHt();
+            form.Show();
+            TestDb.Get<ListBox>(form, "listResult").SelectedIndex = index;
+            return form;
+        }
+
+        [Fact]
+        public void SaveWritesAPageFromTheTemplate()
+        {
+            string page = Path.Combine(dir, "talk.Html");
+            using (FormSearchHt form = OpenAt(1))
+            {
+                Assert.Equal("فایل با موفقیت ذخیره شد", TestDb.Answer(() => TestDb.Click(form, null, "butSave"), page));
+            }
+            string html = File.ReadAllText(page);
+            Assert.Contains("گوینده اول جلد1 صفحه12<br/>تاریخ: 1358/01/12", html);
+            Assert.Contains("<b>بخش نخست: دانش</b><br/>سخن از دانش و دانشگاه", html);
+            Assert.DoesNotContain("<hr", html);
+            Assert.DoesNotContain("<$$!$$>", html);
+        }
+
+        [Fact]
+        public void SaveWritesThePageAndTextOfASpeakerTwoTalk()
+        {
+            Objtt talk = new CMDSql().GetData(30);
+            string page = Path.Combine(dir, "talk.Html"), text = Path.Combine(dir, "talk.txt");
+            TestDb.Answer(() => new Html().Save(ref talk, page, 1));
+            TestDb.Answer(() => new Html().Save(ref talk, text, 2));
+            string html = File.ReadAllText(page);
+            Assert.Contains("گوینده دوم <br/>تاریخ: 1368/01/01", html);
+            Assert.Contains("<a href=\"#label0\">پیام نوروزی</a>", html);
+            Assert.Contains("<b>پیام نوروزی<br/></b>سال نو و دانش", html);
+            Assert.Contains("<hr", html);
+            Assert.Equal("گوینده دوم      تاریخ: 1368/01/01\r\n\n***پیام نوروزی***\nسال نو و دانش\n\n", File.ReadAllText(text));
+        }
+
+        [Fact]
+        public void SaveAudioCopiesTheFileOrFailsWhenThereIsNone()
+        {
+            string copy = Path.Combine(dir, "talk.mp3");
+            using (FormSearchHt form = OpenAt(1))
+            {
+                Assert.Equal("فایل با موفقیت ذخیره شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), copy));
+            }
+            Assert.Equal(File.ReadAllBytes(Path.Combine(TestDb.Sounds, "ABCD123x.Dat")), File.ReadAllBytes(copy));
+            using (FormSearchHt form = OpenAt(2))
+            {
+                Assert.Equal("ذخیره سازی با شکست مواجه شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), Path.Combine(dir, "none.mp3")));
+            }
+        }
+
+        [Fact]
+        public void NotesAreAppendedAndShownByANewNotepad()
+        {
+            string notes = new FormNotPad().DataFile;
+            File.Delete(notes);
+            using (FormSearchHt form = OpenAt(1))
+            {
+                RichTextBox text = TestDb.Get<RichTextBox>(form, "rtbText");
+                TestDb.Answer(() => TestDb.Click(form, null, "butNote"));
+                text.Select(text.Text.IndexOf("دانش و"), 6);
+                TestDb.Answer(() => TestDb.Click(form, null, "butNote"));
+            }
+            string saved = File.ReadAllText(notes);
+            Assert.Contains("عنوان: سخنرانی در جمع دانشجویان", saved);
+            Assert.Contains("سخن از دانش و دانشگاه", saved);
+            Assert.Contains("عنوان: سخنرانی در جمع دانشجویان" + System.Environment.NewLine + "دانش و\r\n", saved);
+            using (FormNotPad pad = new FormNotPad())
+            {
+                Assert.Contains("دانش و", TestDb.Get<RichTextBox>(pad, "richTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void LeavingAsksEscapeKeepsTheWindowEnterClosesIt()
+        {
+            FormSearchHt form = new FormSearchHt();
+            form.Show();
+            TestDb.Answer(form.Close, key: (char)Keys.Escape);
+            Assert.True(form.Visible);
+            TestDb.Answer(form.Close, key: (char)Keys.Enter);
+            Assert.True(form.IsDisposed);
+        }
+    }
+}
