@@ -85,6 +85,7 @@ namespace ARM.Tests
             Assert.Contains("عنوان: سخنرانی در جمع دانشجویان" + System.Environment.NewLine + "دانش و\r\n", saved);
             using (FormNotPad pad = new FormNotPad())
             {
+                pad.Show();
                 Assert.Contains("دانش و", TestDb.Get<RichTextBox>(pad, "richTextBox").Text);
             }
         }

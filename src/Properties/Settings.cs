@@ -8,6 +8,11 @@ namespace ARM.Properties
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
+        // One Font object for every instance: FormNotPad sets the font again whenever it changes,
+        // and Mono's RichTextBox compares fonts by reference, so a new object each time would
+        // never settle.
+        private static Font font;
+
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string CDA
@@ -20,8 +25,8 @@ namespace ARM.Properties
         [DefaultSettingValue("Tahoma, 12pt")]
         public Font Font
         {
-            get { return (Font)this["Font"]; }
-            set { this["Font"] = value; }
+            get { return font ?? (font = (Font)this["Font"]); }
+            set { this["Font"] = font = value; }
         }
     }
 }
