@@ -15,6 +15,17 @@ namespace ARM
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Program paints the splash before it blocks, with no message loop yet. Pending window
+        /// events are handled first, so that the window is there to paint (under Mono it is
+        /// mapped only when its events are handled).
+        /// </summary>
+        public override void Refresh()
+        {
+            Application.DoEvents();
+            base.Refresh();
+        }
+
         private void InitializeComponent()
         {
             this.label_Text = new Label();
