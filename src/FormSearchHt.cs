@@ -613,6 +613,7 @@ namespace ARM
             // 
             this.numStartImam.Location = new Point(380, 50);
             this.numStartImam.Name = "numStartImam";
+            this.numStartImam.RightToLeft = RightToLeft.No;
             this.numStartImam.Size = new Size(60, 24);
             this.numStartImam.Maximum = 99;
             this.tabYear.Controls.Add(this.numStartImam);
@@ -621,6 +622,7 @@ namespace ARM
             // 
             this.numEndImam.Location = new Point(310, 50);
             this.numEndImam.Name = "numEndImam";
+            this.numEndImam.RightToLeft = RightToLeft.No;
             this.numEndImam.Size = new Size(60, 24);
             this.numEndImam.Maximum = 99;
             this.numEndImam.Value = 99;
@@ -639,6 +641,7 @@ namespace ARM
             // 
             this.numStartAga.Location = new Point(380, 85);
             this.numStartAga.Name = "numStartAga";
+            this.numStartAga.RightToLeft = RightToLeft.No;
             this.numStartAga.Size = new Size(60, 24);
             this.numStartAga.Maximum = 99;
             this.tabYear.Controls.Add(this.numStartAga);
@@ -647,6 +650,7 @@ namespace ARM
             // 
             this.numEndAga.Location = new Point(310, 85);
             this.numEndAga.Name = "numEndAga";
+            this.numEndAga.RightToLeft = RightToLeft.No;
             this.numEndAga.Size = new Size(60, 24);
             this.numEndAga.Maximum = 99;
             this.numEndAga.Value = 99;
@@ -673,6 +677,7 @@ namespace ARM
             // 
             this.numJeld1.Location = new Point(400, 10);
             this.numJeld1.Name = "numJeld1";
+            this.numJeld1.RightToLeft = RightToLeft.No;
             this.numJeld1.Size = new Size(70, 24);
             this.numJeld1.Maximum = 1000;
             this.numJeld1.Minimum = 1;
@@ -682,6 +687,7 @@ namespace ARM
             // 
             this.numSafhe1.Location = new Point(320, 10);
             this.numSafhe1.Name = "numSafhe1";
+            this.numSafhe1.RightToLeft = RightToLeft.No;
             this.numSafhe1.Size = new Size(70, 24);
             this.numSafhe1.Maximum = 10000;
             this.numSafhe1.Minimum = 1;
@@ -699,6 +705,7 @@ namespace ARM
             // 
             this.numJeld2.Location = new Point(400, 50);
             this.numJeld2.Name = "numJeld2";
+            this.numJeld2.RightToLeft = RightToLeft.No;
             this.numJeld2.Size = new Size(70, 24);
             this.numJeld2.Maximum = 1000;
             this.numJeld2.Minimum = 1;
@@ -708,6 +715,7 @@ namespace ARM
             // 
             this.numSafhe2.Location = new Point(320, 50);
             this.numSafhe2.Name = "numSafhe2";
+            this.numSafhe2.RightToLeft = RightToLeft.No;
             this.numSafhe2.Size = new Size(70, 24);
             this.numSafhe2.Maximum = 10000;
             this.numSafhe2.Minimum = 1;
