@@ -68,7 +68,7 @@ namespace ARM.Tests
         /// </summary>
         public static int[] Ids(Form form)
         {
-            return Get<ListBox>(form, "listResult").Items.Cast<DataRowView>().Select(r => Convert.ToInt32(r["ID"])).ToArray();
+            return Ids((DataTable)Get<ListBox>(form, "listResult").DataSource);
         }
 
         /// <summary>
