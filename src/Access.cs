@@ -26,15 +26,8 @@ namespace ARM
         /// </summary>
         public string CmdStr(string Str, int Column)
         {
-            OleDbDataReader dr = CmdDR(Str);
-            try
-            {
-                return dr.Read() ? dr.GetValue(Column).ToString() : string.Empty;
-            }
-            finally
-            {
-                dr.Close();
-            }
+            object value = FirstValue(Str, Column);
+            return value == null ? string.Empty : value.ToString();
         }
 
         /// <summary>
@@ -42,10 +35,16 @@ namespace ARM
         /// </summary>
         public int CmdInt(string Str, int Column)
         {
+            object value = FirstValue(Str, Column);
+            return value == null ? -1 : Convert.ToInt32(value);
+        }
+
+        private object FirstValue(string Str, int Column)
+        {
             OleDbDataReader dr = CmdDR(Str);
             try
             {
-                return dr.Read() ? Convert.ToInt32(dr.GetValue(Column)) : -1;
+                return dr.Read() ? dr.GetValue(Column) : null;
             }
             finally
             {
