@@ -18,9 +18,11 @@ namespace ARM
        {
            SubID = -1;
            SAL = string.Empty;
-           Date.Clear();
-           Titer.Clear();
-           Text.Clear();
+           // The lists may be the caller's own, still in use elsewhere, so they are let go, not
+           // emptied.
+           Date = null;
+           Titer = null;
+           Text = null;
        }
 
        private List<string> date;

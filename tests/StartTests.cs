@@ -55,6 +55,13 @@ namespace ARM.Tests
             Assert.Equal(30, adder.SubID);
             adder.SetSal("پیام' نوروزی");
             Assert.Equal(-1, adder.SubID);
+
+            // A list the caller hands to an Adder is still the caller's after the Adder is gone.
+            List<string> titles = new List<string> { "پیام نوروزی" };
+            new System.Action(() => new Adder { Titer = titles })();
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+            Assert.Equal(new[] { "پیام نوروزی" }, titles);
         }
 
         [Fact]
