@@ -84,6 +84,8 @@ namespace ARM
                     Str1 += string.Format(" (TMain.Jeld = {0}) AND (TMain.Safhe >= {1}) AND (TMain.SafheEnd <= {2})",
                                                  J1, S1, S2);
                 }
+                // An end volume before the start volume is an empty range.
+                else Str1 += "(1 = 0)";
             }
             Str1 += " ORDER BY TMain.Jeld, TMain.Safhe";
             return (CSP.CmdDT(Str1));
@@ -146,9 +148,10 @@ namespace ARM
             // Connector lets through only letters and whitespace, so only words such as AND or OR
             // reach the query.
             Str3 += string.Format(" {0} ", Connector(Shart));
-            Str3 += CheMojod2 ? string.Format("(Ttext.Matne LIKE '%{0}%' or Ttiter.Onvan LIKE '%{0}%')) AND ", Str2) : string.Format("(Ttext.Matne NOT LIKE '%{0}%' AND Ttiter.Onvan NOT LIKE '%{0}%')) AND ", Str2);
+            Str3 += CheMojod2 ? string.Format("(Ttext.Matne LIKE '%{0}%' or Ttiter.Onvan LIKE '%{0}%')) ", Str2) : string.Format("(Ttext.Matne NOT LIKE '%{0}%' AND Ttiter.Onvan NOT LIKE '%{0}%')) ", Str2);
             // Goyande 1 is filtered by the Sahife range and Goyande 2 by the Aga range. When both
-            // are on, a match on either is kept.
+            // are on, a match on either is kept; with neither, every speaker and date is.
+            if (Sahife || Aga) Str3 += "AND ";
             if (Sahife && Aga)
             {
                 Str3 += string.Format("((TMain.Goyande = 1 AND TMain.Tarikh >= '{0}' AND TMain.Tarikh <= '{1}') Or (TMain.Goyande = 2 AND TMain.Tarikh >= '{2}' AND TMain.Tarikh <= '{3}'))", EscapeQuote(StartSahife), EscapeQuote(EndSahife), EscapeQuote(StartAga), EscapeQuote(EndAga));
@@ -234,7 +237,7 @@ namespace ARM
             //آدرس فایل dat-حجم فایل mp3-زمان شروع -پایان فایل mp3
             string Str1 = string.Format(
                               "SELECT Ttiter.ID, Ttiter.Onvan, Ttiter.SubId, Ttext.ID, Ttext.Matne, TMain.Goyande, TGoyande.Goyande, " +
-                              " TMain.Tarikh, TMain.Jeld, TMain.Safhe, TMain.SafheEnd,  TMain.StartTime, TMain.EndTime, TAddressFiles.Address, TAddressFiles.BY " +
+                              " TMain.Tarikh, TMain.Jeld, TMain.Safhe, TMain.SafheEnd,  TMain.StartTime, TMain.EndTime, TAddressFiles.Address, TAddressFiles.[BY] " +
                               " FROM ((((TGoyande INNER JOIN TMain ON TGoyande.ID = TMain.Goyande) INNER JOIN Ttext ON TMain.Txt = Ttext.ID) " +
                               " INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) LEFT OUTER JOIN TAddressFiles ON TMain.Mp3 = TAddressFiles.ID) " +
                               " WHERE (Ttiter.ID = {0})", _id);

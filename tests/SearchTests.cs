@@ -69,6 +69,8 @@ namespace ARM.Tests
             Assert.Equal(new[] { 11, 12, 31 }, TestDb.Ids(cmd.GetListTiterOrMatn("", true, "", true, "AND", true, "1358/01/12", "1358/12/29", true, "1369/01/01", "1369/12/29")));
             Assert.Equal(new[] { 30 }, TestDb.Ids(cmd.GetListTiterOrMatn("", true, "", true, "AND", false, "", "", true, "1368/01/01", "1368/12/29")));
             Assert.Equal(new[] { 21, 30, 31 }, TestDb.Ids(cmd.GetlistTarikh("1360/01/01", "1369/12/29")));
+            // With neither range on, no speaker or date is left out.
+            Assert.Equal(new[] { 11, 30 }, TestDb.Ids(cmd.GetListTiterOrMatn("دانش", true, "", true, "AND", false, "", "", false, "", "")));
         }
 
         [Fact]
@@ -77,9 +79,8 @@ namespace ARM.Tests
             Assert.Throws<System.ArgumentException>(() => cmd.GetListTiterOrMatn("a", true, "b", true, "OR 1=1 --", true, "", "", false, "", ""));
             using (FormSearchHt form = Open())
             {
-                TestDb.Get<CheckBox>(form, "chkSahife").Checked = false;
-                TestDb.Get<CheckBox>(form, "chkAga").Checked = false;
                 TestDb.Get<TextBox>(form, "txtWord1").Text = "دانش";
+                TestDb.Get<ComboBox>(form, "cmbShart").Text = "OR 1=1 --";
                 string message = TestDb.Answer(() => TestDb.Click(form, "tabTwo", "butTwo"));
                 Assert.False(string.IsNullOrEmpty(message));
                 Assert.Equal(7, TestDb.Ids(form).Length);
@@ -114,6 +115,7 @@ namespace ARM.Tests
             }
             Assert.Equal(new[] { 12, 21 }, TestDb.Ids(cmd.GetlistJeldSafhe(1, 13, 2, 6)));
             Assert.Equal(new[] { 11 }, TestDb.Ids(cmd.GetlistJeldSafhe(1, 12, 1, 12)));
+            Assert.Empty(TestDb.Ids(cmd.GetlistJeldSafhe(2, 1, 1, 14)));
         }
 
         [Fact]
