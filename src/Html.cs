@@ -67,7 +67,7 @@ namespace ARM
                         + @"ORDER BY TMain.Jeld, TMain.Safhe, Ttiter.ID, TMain.Tarikh"
                         , _ID);
                     Access ac = new Access();
-                    OleDbDataReader dr = ac.CmdDR(SqlStr);
+                    using (OleDbDataReader dr = ac.CmdDR(SqlStr))
                     for (int i = 0; dr.Read(); i++)
                     {
                         // Volume, page, date and speaker come from the first row only.
@@ -98,7 +98,7 @@ namespace ARM
                         + @"  Ttext ON TMain.Txt = Ttext.ID) INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID)  WHERE (Ttiter.ID = {0}) ORDER BY TMain.Tarikh,Ttiter.ID"
                         , _ID);
                     Access ac = new Access();
-                    OleDbDataReader dr = ac.CmdDR(SqlStr);
+                    using (OleDbDataReader dr = ac.CmdDR(SqlStr))
                     // Only the first matching row is used. With no rows, the file gets an empty
                     // speaker, date and text.
                     if (dr.Read())
@@ -125,6 +125,8 @@ namespace ARM
         /// </summary>
         private bool SaveFileHtml(Objtt dt, string _Address)
         {
+            // Each save fills its own copy of the template, so one Html can save several talks.
+            string StrHtml = this.StrHtml;
             bool bl = true;
             string AllJeldSafhe = "", ListLink = "", AllText = "";
             ObjHtml OHtml = new ObjHtml();
@@ -138,7 +140,7 @@ namespace ARM
                         + @"ORDER BY TMain.Jeld, TMain.Safhe, Ttiter.ID, TMain.Tarikh"
                         , dt.IdTitre);
                     Access ac = new Access();
-                    OleDbDataReader dr = ac.CmdDR(SqlStr);
+                    using (OleDbDataReader dr = ac.CmdDR(SqlStr))
                     for (int i = 0; dr.Read(); i++)
                     {
                         if (i == 0)
@@ -200,8 +202,6 @@ namespace ARM
             ListLink = DelEnter(ListLink);
             AllText = DelEnter(AllText);
 
-            // StrHtml is overwritten in place, so the placeholders exist only for the first save
-            // made with an instance.
             StrHtml = StrHtml.Replace("<@@!@@>",AllJeldSafhe);
             StrHtml = StrHtml.Replace("<##!##>", ListLink);
             StrHtml = StrHtml.Replace("<$$!$$>", AllText);

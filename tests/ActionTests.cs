@@ -40,9 +40,12 @@ namespace ARM.Tests
         [Fact]
         public void SaveWritesThePageAndTextOfASpeakerTwoTalk()
         {
-            Objtt talk = new CMDSql().GetData(30);
+            Objtt first = new CMDSql().GetData(11), talk = new CMDSql().GetData(30);
             string page = Path.Combine(dir, "talk.Html"), text = Path.Combine(dir, "talk.txt");
-            TestDb.Answer(() => new Html().Save(ref talk, page, 1));
+            // One Html saves one talk after another.
+            Html saver = new Html();
+            TestDb.Answer(() => saver.Save(ref first, Path.Combine(dir, "first.Html"), 1));
+            TestDb.Answer(() => saver.Save(ref talk, page, 1));
             TestDb.Answer(() => new Html().Save(ref talk, text, 2));
             string html = File.ReadAllText(page);
             Assert.Contains("گوینده دوم <br/>تاریخ: 1368/01/01", html);
