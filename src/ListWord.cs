@@ -28,8 +28,9 @@ namespace ARM
                     Str1 = File.ReadAllText(AddresFileList);
                 }
                 // Removing any earlier copy before prepending moves a repeated word to the front
-                // instead of storing it twice.
-                Str1 = Str1.Replace(_word + " ,", ""); ;
+                // instead of storing it twice. An entry starts the text or follows a ",", so a
+                // leading "," lets only whole entries match.
+                Str1 = ("," + Str1).Replace("," + _word + " ,", ",").Substring(1);
                 Str1 = string.Format("{0} ,{1}", _word, Str1);
                 int Jay = 0;
                 int Jay1 = 0;
@@ -68,8 +69,8 @@ namespace ARM
                 {
                     Str1 = File.ReadAllText(AddresFileList);
                 }
-                Str1 = Str1.Replace(_word1 + " ,", "");
-                Str1 = Str1.Replace(_word2 + " ,", "");
+                Str1 = ("," + Str1).Replace("," + _word1 + " ,", ",").Substring(1);
+                Str1 = ("," + Str1).Replace("," + _word2 + " ,", ",").Substring(1);
 
 
                 Str1 = string.Format("{0} ,{1}", _word1, Str1);

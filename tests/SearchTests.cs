@@ -197,6 +197,12 @@ namespace ARM.Tests
             Assert.Equal(20, words.Length);
             Assert.Equal(new[] { "w10", "w24", "w23" }, words.Take(3));
             Assert.Single(words, "w10");
+
+            // A word that ends a stored word leaves that word whole, added alone or in a pair.
+            list.AddToList("10");
+            list.AddToList("4", "3");
+            words = File.ReadAllText(file).Split(new[] { " ," }, System.StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "3", "4", "10", "w10", "w24", "w23" }, words.Take(6));
         }
     }
 }
