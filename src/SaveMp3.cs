@@ -26,8 +26,11 @@ namespace ARM
 
                 try
                 {
-                    if (File.Exists(_frminstb.FileName)) File.Delete(_frminstb.FileName);
-                    if (File.Exists(_Address))
+                    // The chosen file goes only when the recording is there to replace it, and the
+                    // recording itself is never deleted or copied onto itself (which empties it).
+                    bool same = string.Equals(Path.GetFullPath(_frminstb.FileName), Path.GetFullPath(_Address), StringComparison.OrdinalIgnoreCase);
+                    if (File.Exists(_frminstb.FileName) && File.Exists(_Address) && !same) File.Delete(_frminstb.FileName);
+                    if (File.Exists(_Address) && !same)
                     {
                         File.Copy(_Address, _frminstb.FileName, true);
                     }

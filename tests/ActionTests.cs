@@ -64,10 +64,20 @@ namespace ARM.Tests
                 Assert.Equal("فایل با موفقیت ذخیره شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), copy));
             }
             Assert.Equal(File.ReadAllBytes(Path.Combine(TestDb.Sounds, "ABCD123x.Dat")), File.ReadAllBytes(copy));
+            // A file the user picks stays when there is no recording to put in its place, and
+            // picking the recording itself keeps the recording.
+            string mine = Path.Combine(dir, "mine.mp3"), recording = Path.Combine(TestDb.Sounds, "ABCD123x.Dat");
+            File.WriteAllText(mine, "mine");
             using (FormSearchHt form = OpenAt(2))
             {
-                Assert.Equal("ذخیره سازی با شکست مواجه شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), Path.Combine(dir, "none.mp3")));
+                Assert.Equal("ذخیره سازی با شکست مواجه شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), mine));
             }
+            Assert.Equal("mine", File.ReadAllText(mine));
+            using (FormSearchHt form = OpenAt(1))
+            {
+                Assert.Equal("ذخیره سازی با شکست مواجه شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), recording));
+            }
+            Assert.Equal(File.ReadAllBytes(copy), File.ReadAllBytes(recording));
         }
 
         [Fact]

@@ -73,11 +73,13 @@ namespace ARM.Tests
 
         /// <summary>
         /// Runs an action while a timer answers the dialogs it opens: a FormMess is closed (the
-        /// last one's text is returned), a FormQuery gets the key, a file dialog saves to fileName.
+        /// last one's text is returned), a FormQuery gets the key, a file dialog saves to fileName
+        /// and may replace it.
         /// </summary>
         public static string Answer(Action action, string fileName = null, char key = '\r')
         {
             string text = null;
+            Form saving = null;
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -89,13 +91,17 @@ namespace ARM.Tests
                             text = Get<Label>(form, "label_Text").Text;
                             form.Close();
                         }
+                        else if (form.GetType().Name == "MessageBoxForm")
+                            form.DialogResult = DialogResult.OK;
                         else if (form is FormQuery)
                             typeof(Control).GetMethod("OnKeyPress", Private).Invoke(form, new object[] { new KeyPressEventArgs(key) });
-                        else if (form.GetType().Name == "DialogForm")
+                        else if (form.GetType().Name == "DialogForm" && form != saving)
                         {
+                            saving = form;
                             object dialog = form.GetType().GetField("owner", Private).GetValue(form);
                             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = fileName;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                            // Clicked after this tick, so a "replace it?" box it opens gets the next.
+                            form.BeginInvoke((Action)((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick);
                         }
                     }
                 };
