@@ -39,11 +39,12 @@ namespace ARM
             SR = 0;
             try
             {
-                // A missing or unreadable DataFile is ignored and the box starts empty.
+                // A missing DataFile leaves the box empty. One that is there but can't be read
+                // throws, so closing can't write the empty box over it.
                 richTextBox.Text = System.IO.File.ReadAllText(DataFile);
             }
 
-            catch { }
+            catch when (!File.Exists(DataFile)) { }
         }
 
         public FormNotPad(string _Text)
@@ -59,7 +60,7 @@ namespace ARM
             {
                 richTextBox.Text = System.IO.File.ReadAllText(DataFile);
             }
-            catch { }
+            catch when (!File.Exists(DataFile)) { }
             // Incoming text goes after the saved text, and closing writes it back to DataFile.
             richTextBox.Text += "\n\r" + _Text;
         }
@@ -75,7 +76,7 @@ namespace ARM
             {
                 richTextBox.Text = System.IO.File.ReadAllText(DataFile);
             }
-            catch { }
+            catch when (!File.Exists(DataFile)) { }
             // The title line goes after the saved text, and the normalized text follows on its own
             // line.
             richTextBox.Text += "عنوان: " + _Titre;
@@ -131,11 +132,14 @@ namespace ARM
             try
             {
                 // Whatever is in the box when the form closes replaces DataFile. A write failure
-                // is ignored, and those edits are lost.
+                // is reported, since those edits are then lost.
                 System.IO.File.WriteAllText(DataFile, richTextBox.Text);
 
             }
-            catch { }
+            catch
+            {
+                using (FormMess f = new FormMess("ذخیره سازی با شکست مواجه شد", "خطا", true)) f.ShowDialog();
+            }
         }
 
 

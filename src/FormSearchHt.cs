@@ -304,20 +304,46 @@ namespace ARM
         private void butNote_Click(object sender, EventArgs e)
         {
             if (objtt == null) return;
-            if (rtbText.SelectionLength > 0) new Note().SaveNote(objtt, rtbText.SelectedText);
-            else new Note().SaveNote(objtt);
+            try
+            {
+                if (rtbText.SelectionLength > 0) new Note().SaveNote(objtt, rtbText.SelectedText);
+                else new Note().SaveNote(objtt);
+            }
+            catch (Exception ex)
+            {
+                using (FormMess f = new FormMess(ex.Message, "خطا", true)) f.ShowDialog();
+                return;
+            }
             using (FormMess f = new FormMess("متن به یادداشت ها افزوده شد", "پیام", false)) f.ShowDialog();
         }
 
         private void butNotPad_Click(object sender, EventArgs e)
         {
-            using (FormNotPad f = new FormNotPad()) f.ShowDialog();
+            ShowNotPad(() => new FormNotPad());
         }
 
         private void butNotPadText_Click(object sender, EventArgs e)
         {
             if (objtt == null) return;
-            using (FormNotPad f = new FormNotPad(rtbText.SelectedText, objtt.TiterAsli)) f.ShowDialog();
+            ShowNotPad(() => new FormNotPad(rtbText.SelectedText, objtt.TiterAsli));
+        }
+
+        /// <summary>
+        /// Shows the notepad; notes that are there but can't be read show their error instead.
+        /// </summary>
+        private void ShowNotPad(Func<FormNotPad> open)
+        {
+            FormNotPad pad;
+            try
+            {
+                pad = open();
+            }
+            catch (Exception ex)
+            {
+                using (FormMess f = new FormMess(ex.Message, "خطا", true)) f.ShowDialog();
+                return;
+            }
+            using (pad) pad.ShowDialog();
         }
 
         private void InitializeComponent()

@@ -31,23 +31,19 @@ namespace ARM
             var strC = string.Empty;
             try
             {
-                // A missing file leaves strC empty, so this note starts a new file.
+                // A missing file leaves strC empty, so this note starts a new file. A file that is
+                // there but can't be read throws, so the notes in it are not written over.
                 strC = System.IO.File.ReadAllText(AddressFileNote);
             }
-            catch
+            catch when (!System.IO.File.Exists(AddressFileNote))
             {
             }
 
 
             strC += string.Format("{0}      {1}" + System.Environment.NewLine + "عنوان: {2}" + System.Environment.NewLine + "{3}\r\n*********************************************************************\r\n\r\n", _Goyandeh.Trim(), _tarikh.Trim(), _titer, _text);
 
-            try
-            {
-                System.IO.File.WriteAllText(AddressFileNote, strC);
-            }
-            catch
-            {
-            }
+            // A failed write throws, so the caller can tell the note was not kept.
+            System.IO.File.WriteAllText(AddressFileNote, strC);
         }
     }
 }

@@ -101,6 +101,28 @@ namespace ARM.Tests
                 pad.Show();
                 Assert.Contains("دانش و", TestDb.Get<RichTextBox>(pad, "richTextBox").Text);
             }
+
+            // Notes that can't be written are reported, by the note button and by the notepad.
+            File.Delete(notes);
+            Directory.CreateDirectory(notes);
+            using (FormSearchHt form = OpenAt(1))
+            {
+                Assert.NotEqual("متن به یادداشت ها افزوده شد", TestDb.Answer(() => TestDb.Click(form, null, "butNote")));
+            }
+            FormNotPad unwritable = new FormNotPad();
+            unwritable.Show();
+            Assert.Equal("ذخیره سازی با شکست مواجه شد", TestDb.Answer(unwritable.Close));
+            Directory.Delete(notes);
+
+            // Notes that are there but can't be read are reported and kept as they are.
+            File.WriteAllText(notes, saved);
+            using (new FileStream(notes, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            using (FormSearchHt form = OpenAt(1))
+            {
+                Assert.NotEqual("متن به یادداشت ها افزوده شد", TestDb.Answer(() => TestDb.Click(form, null, "butNote")));
+                Assert.ThrowsAny<IOException>(() => new FormNotPad());
+            }
+            Assert.Equal(saved, File.ReadAllText(notes));
         }
 
         [Fact]
