@@ -114,8 +114,7 @@ namespace ARM
 
         public DataTable GetListTiterOrMatn(string Str1)
         {
-            // Search words go through RipStr, not EscapeQuote; see RipStr for the order of its
-            // replacements.
+            // Search words go through RipStr, which keeps them inside their string literal.
             RipStr(ref Str1);
             string Str2 = string.Format("SELECT Ttiter.ID, Ttiter.Onvan " +
                           "FROM ((TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) INNER JOIN Ttext ON TMain.Txt = Ttext.ID) " +
@@ -246,6 +245,8 @@ namespace ARM
             System.Data.OleDb.OleDbDataReader dr = CSP.CmdDR(Str1);
             var objtt = new Objtt();
 
+            // using closes the reader and its connection even when a row throws.
+            using (dr)
             if (dr.Read())
             {
                 objtt.IdTitre = dr.GetInt32(0);
@@ -341,6 +342,7 @@ namespace ARM
             System.Data.OleDb.OleDbDataReader dr = CSP.CmdDR(Str1);
             var objtt = new Objtt();
 
+            using (dr)
             if (dr.Read())
             {
                 objtt.IdTitre = dr.GetInt32(0);
@@ -441,10 +443,9 @@ namespace ARM
 
         private static void RipStr(ref string Str)
         {
-            // Order matters. Single quotes become double quotes first so the last step escapes
-            // them too, and backslashes are doubled before new ones are added so the new ones are
-            // not doubled. Example: a'b becomes a\"b.
-            Str = Str.Replace("'", "\"").Replace("\\", "\\\\").Replace("\"", "\\\"");
+            // Access takes a backslash as it is and a single quote doubled, so a'b is searched
+            // as a'b.
+            Str = Str.Replace("'", "''");
         }
 
         private static string EscapeQuote(string Str)
