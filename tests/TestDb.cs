@@ -32,6 +32,8 @@ namespace ARM.Tests
                 con.Open();
                 cmd.ExecuteNonQuery();
             }
+            // Data01 starts empty, whatever an earlier run left in it.
+            if (Directory.Exists(Path.Combine(Root, "Data01"))) Directory.Delete(Path.Combine(Root, "Data01"), true);
             Directory.CreateDirectory(Path.Combine(Root, "Data01"));
             Directory.CreateDirectory(Path.Combine(Root, "Data02"));
             File.Copy(Path.Combine(Here, "Data01.Dat"), Path.Combine(Root, "Data02", "Data01.Dat"), true);
