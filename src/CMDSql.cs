@@ -318,8 +318,6 @@ namespace ARM
                     //ignored
                 }
             }
-            dr.Close();
-            dr.Dispose();
             objtt.TiterAsli = GetTiter(_id);
             return objtt;
         }
@@ -417,8 +415,6 @@ namespace ARM
                                                       objtt.Goyande, objtt.Jeld, objtt.Safhe);
             }
             objtt.TiterAsli = GetTiter(_id);
-            dr.Close();
-            dr.Dispose();
             return objtt;
         }
 
@@ -445,7 +441,7 @@ namespace ARM
         {
             // Access takes a backslash as it is and a single quote doubled, so a'b is searched
             // as a'b.
-            Str = Str.Replace("'", "''");
+            Str = EscapeQuote(Str);
         }
 
         private static string EscapeQuote(string Str)
