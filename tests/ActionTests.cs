@@ -63,10 +63,11 @@ namespace ARM.Tests
             {
                 Assert.Equal("فایل با موفقیت ذخیره شد", TestDb.Answer(() => TestDb.Click(form, null, "butSaveMp3"), copy));
             }
-            Assert.Equal(File.ReadAllBytes(Path.Combine(TestDb.Sounds, "ABCD123x.Dat")), File.ReadAllBytes(copy));
+            string recording = Path.Combine(TestDb.Sounds, "ABCD123x.Dat");
+            Assert.Equal(File.ReadAllBytes(recording), File.ReadAllBytes(copy));
             // A file the user picks stays when there is no recording to put in its place, and
             // picking the recording itself keeps the recording.
-            string mine = Path.Combine(dir, "mine.mp3"), recording = Path.Combine(TestDb.Sounds, "ABCD123x.Dat");
+            string mine = Path.Combine(dir, "mine.mp3");
             File.WriteAllText(mine, "mine");
             using (FormSearchHt form = OpenAt(2))
             {

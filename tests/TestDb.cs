@@ -33,8 +33,9 @@ namespace ARM.Tests
                 cmd.ExecuteNonQuery();
             }
             // Data01 starts empty, whatever an earlier run left in it.
-            if (Directory.Exists(Path.Combine(Root, "Data01"))) Directory.Delete(Path.Combine(Root, "Data01"), true);
-            Directory.CreateDirectory(Path.Combine(Root, "Data01"));
+            string data01 = Path.Combine(Root, "Data01");
+            if (Directory.Exists(data01)) Directory.Delete(data01, true);
+            Directory.CreateDirectory(data01);
             Directory.CreateDirectory(Path.Combine(Root, "Data02"));
             File.Copy(Path.Combine(Here, "Data01.Dat"), Path.Combine(Root, "Data02", "Data01.Dat"), true);
             // The audio folder as CMDSql.CDPsetting looks for it, with the audio of talk 11.
