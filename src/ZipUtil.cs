@@ -23,7 +23,7 @@ namespace ARM
             {
                 sourceStream = new FileStream(sourceFile, FileMode.Open, FileAccess.Read, FileShare.Read);
                 sourceBytes = new byte[sourceStream.Length];
-                int read = sourceStream.Read(sourceBytes, 0, (int)sourceBytes.Length);
+                int read = sourceStream.Read(sourceBytes, 0, sourceBytes.Length);
                 // A short read raises ApplicationException, which is only reported in a message
                 // box. Other exceptions reach the caller.
                 if (read != sourceBytes.Length)
@@ -36,7 +36,7 @@ namespace ARM
                 // block closes the gzip stream first so its trailer is flushed into the still-open
                 // file.
                 compressedStream = new GZipStream(destinationStream, CompressionMode.Compress, true);
-                compressedStream.Write(sourceBytes, 0, (int)sourceBytes.Length);
+                compressedStream.Write(sourceBytes, 0, sourceBytes.Length);
             }
             catch (ApplicationException ex)
             {
@@ -88,7 +88,6 @@ namespace ARM
                 // read.
                 byte[] buffer = new byte[checkLength + 100];
                 int offset = 0;
-                int total = 0;
 
                 while (true)
                 {
@@ -97,14 +96,11 @@ namespace ARM
                     {
                         break;
                     }
-                    // offset and total always move together, so both equal the bytes decompressed
-                    // so far.
                     offset = offset + bytesRead;
-                    total = total + bytesRead;
                 }
 
                 destinationStream = new FileStream(destinationFile, FileMode.Create);
-                destinationStream.Write(buffer, 0, total);
+                destinationStream.Write(buffer, 0, offset);
                 destinationStream.Flush();
             }
             catch (ApplicationException ex)
