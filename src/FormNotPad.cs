@@ -290,7 +290,7 @@ namespace ARM
             this.AutoScaleDimensions = new SizeF(7F, 14F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.BackColor = Color.FromArgb(195, 190, 135);
+            this.BackColor = ColorApp.ClrBackGround;
             this.ClientSize = new Size(738, 446);
             this.Controls.Add(this.PicBox_Open);
             this.Controls.Add(this.PicBox_Save);

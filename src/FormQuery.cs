@@ -181,7 +181,7 @@ namespace ARM
             // 
             this.AutoScaleDimensions = new SizeF(7F, 16F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(195, 190, 135);
+            this.BackColor = ColorApp.ClrBackGround;
             this.ClientSize = new Size(414, 176);
             this.Controls.Add(this.label_titre);
             this.Controls.Add(this.panel1);
