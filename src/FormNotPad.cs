@@ -19,7 +19,7 @@ namespace ARM
 
         public string DataFile = Application.StartupPath + @"\Data01\data01.dat";
         public static string st;
-        string Add;
+        string AddressFile;
         public int SR;
         Font objPrintFont;
 
@@ -85,20 +85,19 @@ namespace ARM
         }
 
       
-        private void ToolStripMenuItem_Exit_Click(object sender, EventArgs e)
+        private void PicBox_Exit_Click(object sender, EventArgs e)
         {
            this.Close();
-            return;
         }
 
-        private void ToolStripMenuItem_New_Click(object sender, EventArgs e)
+        private void PicBox_New_Click(object sender, EventArgs e)
         {
             richTextBox.Text = "";
-            // Add holds the path of the file last opened or saved; New clears it.
-            Add = null;
+            // AddressFile holds the path of the file last opened or saved; New clears it.
+            AddressFile = null;
         }
 
-        private void ToolStripMenuItem_Open_Click(object sender, EventArgs e)
+        private void PicBox_Open_Click(object sender, EventArgs e)
         {
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.FileName = "";
@@ -107,11 +106,11 @@ namespace ARM
             else
             {  
                    richTextBox.Text =  System.IO.File.ReadAllText(openFileDialog1.FileName);
-                   Add = openFileDialog1.FileName;
+                   AddressFile = openFileDialog1.FileName;
             }
         }
 
-        private void ToolStripMenuItem_Save_Click(object sender, EventArgs e)
+        private void PicBox_Save_Click(object sender, EventArgs e)
         {
             saveFileDialog1.FileName = "";
             saveFileDialog1.DefaultExt = "TXT";
@@ -120,14 +119,14 @@ namespace ARM
             {  }
             else
             {
-                  Add = saveFileDialog1.FileName;
-                  // Save always asks for a path; it does not reuse Add.
-                  System.IO.File.WriteAllText(Add,richTextBox.Text);
+                  AddressFile = saveFileDialog1.FileName;
+                  // Save always asks for a path; it does not reuse AddressFile.
+                  System.IO.File.WriteAllText(AddressFile,richTextBox.Text);
             }
         }
 
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormNotPad_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -239,7 +238,7 @@ namespace ARM
             this.PicBox_Open.SizeMode = PictureBoxSizeMode.AutoSize;
             this.PicBox_Open.TabIndex = 5;
             this.PicBox_Open.TabStop = false;
-            this.PicBox_Open.Click += new EventHandler(this.ToolStripMenuItem_Open_Click);
+            this.PicBox_Open.Click += new EventHandler(this.PicBox_Open_Click);
             // 
             // PicBox_Save
             // 
@@ -252,7 +251,7 @@ namespace ARM
             this.PicBox_Save.SizeMode = PictureBoxSizeMode.AutoSize;
             this.PicBox_Save.TabIndex = 5;
             this.PicBox_Save.TabStop = false;
-            this.PicBox_Save.Click += new EventHandler(this.ToolStripMenuItem_Save_Click);
+            this.PicBox_Save.Click += new EventHandler(this.PicBox_Save_Click);
             // 
             // PicBox_Exit
             // 
@@ -266,7 +265,7 @@ namespace ARM
             this.PicBox_Exit.TabIndex = 5;
             this.PicBox_Exit.TabStop = false;
             this.PicBox_Exit.Tag = "خروج";
-            this.PicBox_Exit.Click += new EventHandler(this.ToolStripMenuItem_Exit_Click);
+            this.PicBox_Exit.Click += new EventHandler(this.PicBox_Exit_Click);
             // 
             // PicBox_New
             // 
@@ -279,7 +278,7 @@ namespace ARM
             this.PicBox_New.SizeMode = PictureBoxSizeMode.AutoSize;
             this.PicBox_New.TabIndex = 5;
             this.PicBox_New.TabStop = false;
-            this.PicBox_New.Click += new EventHandler(this.ToolStripMenuItem_New_Click);
+            this.PicBox_New.Click += new EventHandler(this.PicBox_New_Click);
             // 
             // openFileDialog1
             // 
@@ -306,7 +305,7 @@ namespace ARM
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "یادداشت";
             this.WindowState = FormWindowState.Maximized;
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.FormNotPad_FormClosing);
             this.Load += new EventHandler(this.FormNotPad_Load);
             this.groupBox1.ResumeLayout(false);
             ((ISupportInitialize)(this.PicBox_Open)).EndInit();
