@@ -16,7 +16,7 @@ namespace ARM
             splashForm = new FormSplash();
             splashForm.Show();
 
-            FormSearchHt forWin = new FormSearchHt();
+            FormSearchHt mainForm = new FormSearchHt();
 
             // There is no message loop yet, so the splash is painted explicitly before the
             // blocking work.
@@ -24,7 +24,7 @@ namespace ARM
             CreateDAT();
             // Holds the splash on screen for 2.5 s before the main form's loop starts.
             System.Threading.Thread.Sleep(2500);
-            Application.Run(forWin);
+            Application.Run(mainForm);
         }
 
         /// <summary>
@@ -34,10 +34,10 @@ namespace ARM
         {
             try
             {
-                string ft12 = Application.StartupPath + "\\Data01";
-                if (!Directory.Exists(ft12))
+                string dataFolder = Application.StartupPath + "\\Data01";
+                if (!Directory.Exists(dataFolder))
                 {
-                    Directory.CreateDirectory(ft12);
+                    Directory.CreateDirectory(dataFolder);
                 }
             }
             catch

@@ -13,32 +13,32 @@ namespace ARM
         public static bool SaveFile(string _Goyande, string _Tarikh, string _Address)
         {
             bool _res = true;
-            using (SaveFileDialog _frminstb = new SaveFileDialog())
+            using (SaveFileDialog _saveFile = new SaveFileDialog())
             {
-                _frminstb.FileName = string.Format("{0} - {1}", _Goyande, _Tarikh);                                                           
+                _saveFile.FileName = string.Format("{0} - {1}", _Goyande, _Tarikh);                                                           
 
                 // Removes characters Windows forbids in file names, since speaker and date text,
                 // such as a date with slashes, would otherwise make an invalid name.
-                _frminstb.FileName = _frminstb.FileName.Replace(":", "").Replace("/", "").Replace("\\", "").Replace("*", "").Replace("?", "").Replace("\"", "").Replace("<", "").Replace(">", "").Replace("|", "");
-                _frminstb.Filter = "Mp3 files (*.mp3)|*.mp3";
+                _saveFile.FileName = _saveFile.FileName.Replace(":", "").Replace("/", "").Replace("\\", "").Replace("*", "").Replace("?", "").Replace("\"", "").Replace("<", "").Replace(">", "").Replace("|", "");
+                _saveFile.Filter = "Mp3 files (*.mp3)|*.mp3";
 
-                if (_frminstb.ShowDialog() == DialogResult.Cancel) return false;
+                if (_saveFile.ShowDialog() == DialogResult.Cancel) return false;
 
                 try
                 {
                     // The chosen file goes only when the recording is there to replace it, and the
                     // recording itself is never deleted or copied onto itself (which empties it).
-                    bool same = string.Equals(Path.GetFullPath(_frminstb.FileName), Path.GetFullPath(_Address), StringComparison.OrdinalIgnoreCase);
-                    if (File.Exists(_frminstb.FileName) && File.Exists(_Address) && !same) File.Delete(_frminstb.FileName);
+                    bool same = string.Equals(Path.GetFullPath(_saveFile.FileName), Path.GetFullPath(_Address), StringComparison.OrdinalIgnoreCase);
+                    if (File.Exists(_saveFile.FileName) && File.Exists(_Address) && !same) File.Delete(_saveFile.FileName);
                     if (File.Exists(_Address) && !same)
                     {
-                        File.Copy(_Address, _frminstb.FileName, true);
+                        File.Copy(_Address, _saveFile.FileName, true);
                     }
                     else
                         _res = false;
 
                     // Success also requires the target file to exist after the copy.
-                    if (!File.Exists(_frminstb.FileName)) _res = false;
+                    if (!File.Exists(_saveFile.FileName)) _res = false;
                    
                 }
                 catch { _res = false; }            
