@@ -9,9 +9,7 @@ namespace ARM
         /// </summary>
         public Note()
         {
-            using (FormNotPad frm = new FormNotPad
-            {
-            }) AddressFileNote = frm.DataFile;
+            using (FormNotPad frm = new FormNotPad()) AddressFileNote = frm.DataFile;
         }
 
         public void SaveNote(Objtt _datat)
