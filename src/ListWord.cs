@@ -10,12 +10,12 @@ namespace ARM
     /// </summary>
     internal class ListWord
     {
-        private readonly string AddresFileList;
+        private readonly string AddressFileList;
         private const int CountList = 20;
 
         public ListWord()
         {
-            AddresFileList = string.Format("{0}\\Data01\\Data03.Dat", Application.StartupPath);
+            AddressFileList = string.Format("{0}\\Data01\\Data03.Dat", Application.StartupPath);
         }
 
         public ListBox AddToList(string _word)
@@ -23,32 +23,32 @@ namespace ARM
             string Str1 = "";
             try
             {
-                if (File.Exists(AddresFileList))
+                if (File.Exists(AddressFileList))
                 {
-                    Str1 = File.ReadAllText(AddresFileList);
+                    Str1 = File.ReadAllText(AddressFileList);
                 }
                 // Removing any earlier copy before prepending moves a repeated word to the front
                 // instead of storing it twice. An entry starts the text or follows a ",", so a
                 // leading "," lets only whole entries match.
                 Str1 = ("," + Str1).Replace("," + _word + " ,", ",").Substring(1);
                 Str1 = string.Format("{0} ,{1}", _word, Str1);
-                int Jay = 0;
-                int Jay1 = 0;
-                // Stops at the CountList-th separator. With 25 stored words plus the new one, Jay
+                int end = 0;
+                int count = 0;
+                // Stops at the CountList-th separator. With 25 stored words plus the new one, end
                 // lands on the 20th " ," and the older entries are cut off.
-                while (Jay1 < CountList)
+                while (count < CountList)
                 {
-                    int iay = Str1.IndexOf(" ,", Jay + 1);
-                    if (iay >= 0)
+                    int next = Str1.IndexOf(" ,", end + 1);
+                    if (next >= 0)
                     {
-                        Jay = iay;
-                        Jay1++;
+                        end = next;
+                        count++;
                     }
                     else break;
                 }
-                Str1 = Str1.Substring(0, Jay + 2);
+                Str1 = Str1.Substring(0, end + 2);
 
-                File.WriteAllText(AddresFileList, Str1, Encoding.UTF8);
+                File.WriteAllText(AddressFileList, Str1, Encoding.UTF8);
 
             }
             catch
@@ -65,9 +65,9 @@ namespace ARM
             string Str1 = "";
             try
             {
-                if (File.Exists(AddresFileList))
+                if (File.Exists(AddressFileList))
                 {
-                    Str1 = File.ReadAllText(AddresFileList);
+                    Str1 = File.ReadAllText(AddressFileList);
                 }
                 Str1 = ("," + Str1).Replace("," + _word1 + " ,", ",").Substring(1);
                 Str1 = ("," + Str1).Replace("," + _word2 + " ,", ",").Substring(1);
@@ -78,21 +78,21 @@ namespace ARM
                 // once.
                 if (_word1 != _word2)
                     Str1 = string.Format("{0} ,{1}", _word2, Str1);
-                int Jay = 0;
-                int Jay1 = 0;
-                while (Jay1 < CountList)
+                int end = 0;
+                int count = 0;
+                while (count < CountList)
                 {
-                    int iay = Str1.IndexOf(" ,", Jay + 1);
-                    if (iay >= 0)
+                    int next = Str1.IndexOf(" ,", end + 1);
+                    if (next >= 0)
                     {
-                        Jay = iay;
-                        Jay1++;
+                        end = next;
+                        count++;
                     }
                     else break;
                 }
-                Str1 = Str1.Substring(0, Jay + 2);
+                Str1 = Str1.Substring(0, end + 2);
 
-                File.WriteAllText(AddresFileList, Str1, Encoding.UTF8);
+                File.WriteAllText(AddressFileList, Str1, Encoding.UTF8);
 
             }
             catch
@@ -105,23 +105,23 @@ namespace ARM
         public ListBox ReadFileList()
         {
             var LB1 = new ListBox();
-            int Jay = 0;
-            if (!File.Exists(AddresFileList)) return LB1;
-            string Str1 = File.ReadAllText(AddresFileList, Encoding.UTF8);
-            for (int iay = 0; iay < CountList && (Str1.Trim() != "" || Str1.Trim() != ","); iay++)
+            int end = 0;
+            if (!File.Exists(AddressFileList)) return LB1;
+            string Str1 = File.ReadAllText(AddressFileList, Encoding.UTF8);
+            for (int i = 0; i < CountList && (Str1.Trim() != "" || Str1.Trim() != ","); i++)
             {
                 // When no separator is left, IndexOf returns -1 and Substring throws. That catch
                 // is the normal end of the list.
-                Jay = Str1.IndexOf(" ,", 0);
+                end = Str1.IndexOf(" ,", 0);
                 try
                 {
-                    LB1.Items.Add(Str1.Substring(0, Jay).Trim());
+                    LB1.Items.Add(Str1.Substring(0, end).Trim());
                 }
                 catch
                 {
                     break;
                 }
-                Str1 = Str1.Substring(Jay + 2);
+                Str1 = Str1.Substring(end + 2);
             }
             // The list is shown in alphabetical order, not in recency order.
             LB1.Sorted = true;
