@@ -466,13 +466,13 @@ namespace ARM
         /// marker file exists with exactly TestMP3.FileData as its content and "BSN sounds\NUFILE"
         /// exists under it. It checks the saved CDA, then the startup folder, then each drive.
         /// </summary>
-        public static string CDPsettingSatrt(string NUFILE = "Data001.Dat")//انتخاب مسیر نصب نرم افزار
+        public static string CDPsettingStart(string NUFILE = "Data001.Dat")//انتخاب مسیر نصب نرم افزار
         {
             var Set1 = new ARM.Properties.Settings();
             string Address1;
             string Address2;
 
-            string NameData = TestMP3.FilePat + TestMP3.FileName;
+            string NameData = TestMP3.FilePath + TestMP3.FileName;
             string DataData = TestMP3.FileData;
 
             Address1 = string.Format("{0}\\{1}", Set1.CDA, NameData);
@@ -524,7 +524,7 @@ namespace ARM
         }
 
         /// <summary>
-        /// Same test as CDPsettingSatrt, but after the saved location and the startup folder it
+        /// Same test as CDPsettingStart, but after the saved location and the startup folder it
         /// tries only C:\ instead of every drive. GetData and GetAllDatatSokhanrain call it once
         /// per item.
         /// </summary>
@@ -534,7 +534,7 @@ namespace ARM
             string Address1;
             string Address2;
 
-            string NameData = TestMP3.FilePat + TestMP3.FileName;
+            string NameData = TestMP3.FilePath + TestMP3.FileName;
             string DataData = TestMP3.FileData;
 
             Address1 = string.Format("{0}\\{1}", Set1.CDA, NameData);

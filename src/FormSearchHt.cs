@@ -110,7 +110,7 @@ namespace ARM
                         txtEndAga.Text = mt.TarikhMAX;
                     }
                 }
-                CMDSql.CDPsettingSatrt();
+                CMDSql.CDPsettingStart();
             }
             catch (Exception ex)
             {

@@ -8,7 +8,7 @@ namespace ARM
         /// Leading and trailing backslashes let this join a base folder and a file name without
         /// extra separators.
         /// </summary>
-        private const string _strpatFile = "\\BSN sounds\\";
+        private const string _strpathFile = "\\BSN sounds\\";
         private const string _strdataFile = "BSN4.0#ARM";
 
         public static string FileName
@@ -16,9 +16,9 @@ namespace ARM
             get { return _strnameFile; }
         }
 
-        public static string FilePat
+        public static string FilePath
         {
-            get { return _strpatFile; }            
+            get { return _strpathFile; }            
         }
 
         public static string FileData
