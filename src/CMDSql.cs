@@ -11,11 +11,11 @@ namespace ARM
     class CMDSql
     {
         private const string AddressPageSound = @"http://www.sound-archive.example/Pages/sound/";
-        readonly Access CSP;
+        readonly Access access;
 
         public CMDSql()
         {
-            CSP = new Access();
+            access = new Access();
         }
 
         public DataTable GetListAllTiterSound()
@@ -24,7 +24,7 @@ namespace ARM
                                 "FROM ((TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) INNER JOIN Ttext ON TMain.Txt = Ttext.ID) " +
                                 "WHERE (TMain.Mp3 is not null) " +
                                 "ORDER BY TMain.Goyande, TMain.Jeld, TMain.Safhe, TMain.Tarikh ,Ttiter.ID";
-            return (CSP.CmdDT(str1));
+            return (access.CmdDT(str1));
         }
 
         public DataTable GetListAllTiter()
@@ -32,13 +32,13 @@ namespace ARM
             const string Str1 = "SELECT Ttiter.ID, Ttiter.Onvan " +
                                 "FROM (TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) " +
                                 "ORDER BY TMain.Goyande, TMain.Jeld, TMain.Safhe, TMain.Tarikh ,Ttiter.ID";
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         public DataTable GetStartitre()
         {
             const string Str1 = "SELECT ID, Onvan, SubId FROM Ttiter";
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace ARM
         {
             var Str1 = string.Format("SELECT ID, Onvan, SubId FROM Ttiter WHERE Onvan LIKE '%{0}%'",
                                      EscapeQuote(str1));
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         public DataTable GetlistJeldSafhe(int J1, int S1)
@@ -59,7 +59,7 @@ namespace ARM
                               "WHERE (TMain.Jeld = {0}) AND (TMain.Safhe <= {1}) AND (TMain.SafheEnd >= {1}) " +
                               "ORDER BY TMain.Jeld, TMain.Safhe, TMain.SafheEnd, Ttiter.ID",
                               J1, S1);
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         public DataTable GetlistJeldSafhe(int J1, int S1, int J2, int S2)
@@ -88,7 +88,7 @@ namespace ARM
                 else Str1 += "(1 = 0)";
             }
             Str1 += " ORDER BY TMain.Jeld, TMain.Safhe";
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         public DataTable GetlistTarikh(string date1)
@@ -96,7 +96,7 @@ namespace ARM
             string Str1 = "SELECT Ttiter.ID, Ttiter.Onvan " +
                           "FROM (TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) " +
                           string.Format("WHERE (TMain.Tarikh = '{0}')", EscapeQuote(date1));
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace ARM
                           "FROM (TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) " +
                           string.Format("WHERE (TMain.Tarikh >= '{0}') And (TMain.Tarikh <= '{1}') ORDER BY TMain.Tarikh",
                                         EscapeQuote(date1), EscapeQuote(date2));
-            return (CSP.CmdDT(Str1));
+            return (access.CmdDT(Str1));
         }
 
         public DataTable GetListTiterOrMatn(string Str1)
@@ -120,7 +120,7 @@ namespace ARM
                           "FROM ((TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) INNER JOIN Ttext ON TMain.Txt = Ttext.ID) " +
                           "WHERE (Ttext.Matne LIKE '%{0}%' or Ttiter.Onvan LIKE '%{0}%') " +
                           "ORDER BY TMain.Goyande, TMain.Jeld, TMain.Safhe, TMain.Tarikh ,Ttiter.ID", Str1);
-            return CSP.CmdDT(Str2);
+            return access.CmdDT(Str2);
         }
 
         public DataTable GetListTiterOrMatn(string Str1, int Goyandeh)
@@ -131,7 +131,7 @@ namespace ARM
                               "FROM ((TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) INNER JOIN Ttext ON TMain.Txt = Ttext.ID) " +
                               "WHERE ((Ttext.Matne LIKE '%{0}%' or Ttiter.Onvan LIKE '%{0}%') AND (TMain.Goyande = {1})) " +
                               "ORDER BY TMain.Goyande, TMain.Jeld, TMain.Safhe, TMain.Tarikh ,Ttiter.ID", Str1, Goyandeh);
-            return CSP.CmdDT(Str2);
+            return access.CmdDT(Str2);
         }
 
         public DataTable GetListTiterOrMatn(string Str1, bool CheMojod1, string Str2, bool CheMojod2, string Shart, bool Sahife, string StartSahife, string EndSahife, bool Aga, string StartAga, string EndAga)
@@ -164,7 +164,7 @@ namespace ARM
                 }
             }
             Str3 += ") ORDER BY TMain.Goyande, TMain.Jeld, TMain.Safhe, TMain.Tarikh, Ttiter.ID;";
-            return CSP.CmdDT(Str3);
+            return access.CmdDT(Str3);
         }
 
         public DataTable GetListTiterOrMatn(string Str1, bool Sahife, decimal StartImam, decimal EndImam, bool Aga, decimal StartAga, decimal EndAga, bool CheMojod1 = true)
@@ -195,7 +195,7 @@ namespace ARM
                 }
             }
             Str3 += "ORDER BY TMain.Goyande, TMain.Jeld, TMain.Safhe, TMain.Tarikh ,Ttiter.ID";
-            return CSP.CmdDT(Str3);
+            return access.CmdDT(Str3);
         }
 
         public string GetTiter(int _id)
@@ -207,7 +207,7 @@ namespace ARM
             if (GetGoyandeID(_id) == 2)
             {
                 Str1 = "SELECT Onvan FROM Ttiter WHERE ID =" + _id;
-                Titer = CSP.CmdStr(Str1, 0);
+                Titer = access.CmdStr(Str1, 0);
                 // Drops the last 10 characters of Onvan. A title shorter than 10 characters throws
                 // here.
                 Titer = Titer.Substring(0, Titer.Length - 10);
@@ -215,7 +215,7 @@ namespace ARM
             else
             {
                 Str1 = $"SELECT Onvan FROM Ttiter WHERE (ID = (SELECT SubId FROM Ttiter Ttiter_1 WHERE (ID = {_id}))) ";
-                Titer = CSP.CmdStr(Str1, 0);
+                Titer = access.CmdStr(Str1, 0);
             }
             return Titer;
         }
@@ -223,7 +223,7 @@ namespace ARM
         public int GetGoyandeID(int _id)
         {
             var Str1 = "SELECT Goyande FROM TMain WHERE Titer =" + _id;
-            return CSP.CmdInt(Str1, 0);
+            return access.CmdInt(Str1, 0);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace ARM
                               " WHERE (Ttiter.ID = {0})", _id);
 
 
-            System.Data.OleDb.OleDbDataReader dr = CSP.CmdDR(Str1);
+            System.Data.OleDb.OleDbDataReader dr = access.CmdDR(Str1);
             var objtt = new Objtt();
 
             // using closes the reader and its connection even when a row throws.
@@ -337,7 +337,7 @@ namespace ARM
             +" INNER JOIN TGoyande ON TMain.Goyande = TGoyande.ID) LEFT OUTER JOIN TAddressFiles ON TMain.Mp3 = TAddressFiles.ID) "
             +" WHERE (Ttiter.SubId = (SELECT SubId FROM Ttiter Ttiter_1 WHERE (ID = {0}))) ORDER BY TMain.Jeld, TMain.Safhe, TMain.SafheEnd", _id);
 
-            System.Data.OleDb.OleDbDataReader dr = CSP.CmdDR(Str1);
+            System.Data.OleDb.OleDbDataReader dr = access.CmdDR(Str1);
             var objtt = new Objtt();
 
             using (dr)
@@ -424,7 +424,7 @@ namespace ARM
                                 "FROM ((TMain INNER JOIN Ttiter ON TMain.Titer = Ttiter.ID) " +
                                 "LEFT OUTER JOIN TAddressFiles ON TMain.Mp3 = TAddressFiles.ID) " +
                                 "WHERE (TAddressFiles.Address IS NOT NULL) ORDER BY TMain.Jeld, TMain.Safhe";
-            return CSP.CmdDT(Str1);
+            return access.CmdDT(Str1);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace ARM
         {
             const string Str1 = "SELECT Goyande, MIN(Tarikh), MAX(Tarikh), MAX(Jeld), MAX(SafheEnd) " +
                                 "FROM TMain GROUP BY Goyande ORDER BY Goyande";
-            return CSP.GetMaxTarikh(Str1);
+            return access.GetMaxTarikh(Str1);
         }
 
         private static void RipStr(ref string Str)
