@@ -472,21 +472,21 @@ namespace ARM
             string Address1;
             string Address2;
 
-            string NameData = TestMP3.FilePath + TestMP3.FileName;
-            string DataData = TestMP3.FileData;
+            string NameMarker = TestMP3.FilePath + TestMP3.FileName;
+            string DataMarker = TestMP3.FileData;
 
-            Address1 = string.Format("{0}\\{1}", Set1.CDA, NameData);
+            Address1 = string.Format("{0}\\{1}", Set1.CDA, NameMarker);
             Address2 = string.Format(@"{0}\BSN sounds\{1}", Set1.CDA, NUFILE);
             // A saved location that is still valid is returned without saving the settings again.
-            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataData && System.IO.File.Exists(Address2))
+            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataMarker && System.IO.File.Exists(Address2))
             {
                 return Set1.CDA;
             }
 
 
-            Address1 = string.Format("{0}\\{1}", Application.StartupPath, NameData);
+            Address1 = string.Format("{0}\\{1}", Application.StartupPath, NameMarker);
             Address2 = string.Format(@"{0}\BSN sounds\{1}", Application.StartupPath, NUFILE);
-            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataData && System.IO.File.Exists(Address2))
+            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataMarker && System.IO.File.Exists(Address2))
             {
                 Set1.CDA = Application.StartupPath;
             }
@@ -504,11 +504,11 @@ namespace ARM
                     }
                     // A drive name such as "D:\" already ends in a backslash, so no separator is
                     // added: "D:\BSN sounds\Data001.Dat".
-                    Address1 = string.Format("{0}{1}", di, NameData);
+                    Address1 = string.Format("{0}{1}", di, NameMarker);
                     Address2 = string.Format(@"{0}BSN sounds\{1}", di, NUFILE);
                     if (System.IO.File.Exists(Address1))
                     {
-                        if (System.IO.File.ReadAllText(Address1) == DataData && System.IO.File.Exists(Address2))
+                        if (System.IO.File.ReadAllText(Address1) == DataMarker && System.IO.File.Exists(Address2))
                         {
                             Set1.CDA = di.ToString();
                             break;
@@ -534,30 +534,30 @@ namespace ARM
             string Address1;
             string Address2;
 
-            string NameData = TestMP3.FilePath + TestMP3.FileName;
-            string DataData = TestMP3.FileData;
+            string NameMarker = TestMP3.FilePath + TestMP3.FileName;
+            string DataMarker = TestMP3.FileData;
 
-            Address1 = string.Format("{0}\\{1}", Set1.CDA, NameData);
+            Address1 = string.Format("{0}\\{1}", Set1.CDA, NameMarker);
             Address2 = string.Format(@"{0}\BSN sounds\{1}", Set1.CDA, NUFILE);
-            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataData && System.IO.File.Exists(Address2))
+            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataMarker && System.IO.File.Exists(Address2))
             {
                 return Set1.CDA;
             }
 
 
-            Address1 = string.Format("{0}\\{1}", Application.StartupPath, NameData);
+            Address1 = string.Format("{0}\\{1}", Application.StartupPath, NameMarker);
             Address2 = string.Format(@"{0}\BSN sounds\{1}", Application.StartupPath, NUFILE);
 
-            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataData && System.IO.File.Exists(Address2))
+            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataMarker && System.IO.File.Exists(Address2))
             {
                 Set1.CDA = Application.StartupPath;
                 Set1.Save();
                 Set1.Reload();
                 return Set1.CDA;
             }
-            Address1 = string.Format(@"C:\{0}", NameData);
+            Address1 = string.Format(@"C:\{0}", NameMarker);
             Address2 = string.Format(@"C:\BSN sounds\{0}", NUFILE);
-            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataData && System.IO.File.Exists(Address2))
+            if (System.IO.File.Exists(Address1) && System.IO.File.ReadAllText(Address1) == DataMarker && System.IO.File.Exists(Address2))
             {
                 Set1.CDA = @"C:\";
             }
