@@ -52,12 +52,12 @@ namespace ARM
         /// Returns false if any query, read or write throws. The file is written only when nothing
         /// before it threw.
         /// </summary>
-        private static bool SaveFileText(int _ID, int _IDGoyandey, string _Address)
+        private static bool SaveFileText(int _ID, int _IDGoyande, string _Address)
         {
             try
             {
                 ObjHtml OHtml = new ObjHtml() { strText = "" };
-                if (_IDGoyandey != 1)
+                if (_IDGoyande != 1)
                 {
                     // Takes every title sharing the SubId of the given title, ordered by volume,
                     // page, title id and date.
